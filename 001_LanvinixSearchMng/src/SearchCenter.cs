@@ -26,6 +26,7 @@ using System.Xml;
 
 using Lanvinix.SearchEngine;
 using Lanvinix.operateHelper;
+using operateData.Base.Entity;
 
 namespace Lanvinix.SearchMng
 {
@@ -91,12 +92,12 @@ namespace Lanvinix.SearchMng
         private DataSet recordDataSet = new DataSet();
         private DataSet siteDataSet;
         private mySetOptions setOptionsHandler;
-        private EngineControl engineControl = new EngineControl();
+        private Entity_EngineControl engineControl = new Entity_EngineControl();
         /// <summary>
         /// This list is public, so code outside the control can read and change it. It starts
         /// empty.
         /// </summary>
-        public List<ListRecord> listRecordList = new List<ListRecord>();
+        public List<Entity_DataList> listRecordList = new List<Entity_DataList>();
         private bool isAddingTasks = false;
         private int pendingTaskCount = 0;
         private int failedTaskCount = 0;

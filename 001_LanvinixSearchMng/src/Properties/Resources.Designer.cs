@@ -18,7 +18,15 @@ namespace Lanvinix.SearchMng.Properties
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static global::System.Resources.ResourceManager ResourceManager
         {
-            get;
+            get
+            {
+                if (object.ReferenceEquals(resourceMan, null))
+                {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Lanvinix.SearchMng.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
         }
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
@@ -32,175 +40,315 @@ namespace Lanvinix.SearchMng.Properties
 
         internal static System.Drawing.Bitmap addcust_icon
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("addcust_icon", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap background_02
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("background_02", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap bg
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
         internal static System.Drawing.Bitmap btn_05
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("btn_05", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap btn_09
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("btn_09", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap btn_OK
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("btn_OK", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap btn_QQ
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("btn_QQ", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap btn01
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("btn01", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap common_tab_bg
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("common_tab_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap common_tab_bg1
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("common_tab_bg1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
         internal static System.Drawing.Bitmap complete
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("complete", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap creat_task
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("creat_task", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap creat_task_fail
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("creat_task_fail", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap creat_task_ok
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("creat_task_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap export_CSV
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("export_CSV", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap export_exl
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("export_exl", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap export_icon
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("export_icon", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap export_txt
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("export_txt", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap info_detail_span
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("info_detail_span", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
         internal static System.Drawing.Bitmap loading
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("loading", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap notice_ico_err
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("notice_ico_err", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap notice_ico_ok
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("notice_ico_ok", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap searching
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("searching", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
 
         internal static System.Drawing.Bitmap shadow_04
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow_04", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
         
         internal static System.Drawing.Bitmap shadow_05
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow_05", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap shadow_06
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow_06", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap shadow_07
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow_07", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap shadow10
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow10", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap shadow12
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("shadow12", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap span_line
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("span_line", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap task_de_cord_bg
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("task_de_cord_bg", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap taskBeginMin
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("taskBeginMin", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap taskDel
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("taskDel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap taskOverMin
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("taskOverMin", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
 
         internal static System.Drawing.Bitmap taskStopMin
         {
-            get;
+            get
+            {
+                object obj = ResourceManager.GetObject("taskStopMin", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
         }
     }
 }

@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchMng
+{
+    partial class SearchCenter
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

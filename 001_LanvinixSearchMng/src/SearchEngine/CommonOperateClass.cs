@@ -1,0 +1,6 @@
+namespace SearchEngine
+{
+    public class CommonOperateClass
+    {
+    }
+}

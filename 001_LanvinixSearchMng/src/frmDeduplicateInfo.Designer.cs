@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmDeduplicateInfo
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

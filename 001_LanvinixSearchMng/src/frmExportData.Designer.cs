@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmExportData
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmExportData
+    {
+        private void SelectPath(int code) { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmFormatInfo
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

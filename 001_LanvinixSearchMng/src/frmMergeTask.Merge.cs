@@ -1,0 +1,7 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmMergeTask
+    {
+        private void parentTask() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmSelectSite
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}

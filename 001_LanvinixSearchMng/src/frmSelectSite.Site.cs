@@ -1,0 +1,7 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmSelectSite
+    {
+        private void m_settingButton() { }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchEngine
+{
+    /// <summary>
+    /// 详细记录基类
+    /// </summary>
+    public class DetailRecord
+    {
+    }
+}

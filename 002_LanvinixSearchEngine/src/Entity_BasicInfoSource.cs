@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchEngine
+{
+    /// <summary>
+    /// 公司信息来源
+    /// </summary>
+    public class Entity_BasicInfoSource
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Lanvinix.SearchEngine
+{
+    /// <summary>
+    /// 分页信息
+    /// </summary>
+    public class Entity_Paging
+    {
+    }
+}
