@@ -1,0 +1,10 @@
+namespace Lanvinix.SearchMng
+{
+    partial class frmFormatInfo
+    {
+        public frmFormatInfo(string strWhere) : this()
+        {
+            strWhere_Branch = strWhere;
+        }
+    }
+}
