@@ -110,7 +110,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void EmptyPathGivesAMessageAndWritesNothing()
+        public void EmptyPathOrFailedWriteGivesAMessageAndExportsNothing()
         {
             int taskId;
             int[] ids = Seed(out taskId);
@@ -120,6 +120,10 @@ namespace Lanvinix.Tests
             Assert.Contains("路径", shown[0]);
             Assert.False(f.m_IsSuccess);
             Assert.Equal(0, f.m_ExportTotal);
+            TestUi.Get<TextBox>(f, "savePath_exl").Text = Path.Combine(Path.GetTempPath(), "no_such_dir", "a.xls");
+            shown = TestUi.Answer(() => TestUi.Click(TestUi.Get<Control>(f, "okBtn")), w => TestUi.Close(w, DialogResult.OK));
+            Assert.Contains("导出失败", Assert.Single(shown));
+            Assert.False(f.m_IsSuccess);
         }
     }
 }
