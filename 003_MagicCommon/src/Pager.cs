@@ -232,7 +232,7 @@ namespace Magic.Common
             }
             if (currentPage > 1)
             {
-                startpage--;
+                startpage = currentPage - 1;
                 strTemp.Append("&nbsp;<a href=\"?page=" + startpage + HtmlQueryStr() + "\">上一页</a>");
             }
             else
@@ -454,7 +454,7 @@ namespace Magic.Common
                 }
                 if (CurrentPage + 1 <= totalpages)
                 {
-                    sb.Append("&nbsp;<a href='" + GetHtmlPage(CurrentPage + 1) + "' title='下-页'>下一页</a>");
+                    sb.Append("&nbsp;<a href='" + GetHtmlPage(CurrentPage + 1) + "' title='下一页'>下一页</a>");
                     sb.Append("&nbsp;<a href='" + GetHtmlPage(totalpages) + "' title='尾页'>尾页</a>");
                 }
                 sb.Append("</TD>");
