@@ -115,10 +115,10 @@ namespace Lanvinix.Tests
             MoveCache("k");
             MoveCache("k");
             Assert.Null(GetCache("k"));
-            SetCache("a", 1, DateTime.Now.AddMilliseconds(300), Cache.NoSlidingExpiration);
-            SetCache("s", 2, Cache.NoAbsoluteExpiration, TimeSpan.FromMilliseconds(300));
+            SetCache("a", 1, DateTime.Now.AddSeconds(1), Cache.NoSlidingExpiration);
+            SetCache("s", 2, Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(1));
             Assert.Equal("12", "" + GetCache("a") + GetCache("s"));
-            Thread.Sleep(600);
+            Thread.Sleep(1500);
             Assert.Null(GetCache("a") ?? GetCache("s"));
         }
 
