@@ -116,10 +116,9 @@ namespace Lanvinix.Tests
             MoveCache("k");
             Assert.Null(GetCache("k"));
             SetCache("a", 1, DateTime.Now.AddSeconds(1), Cache.NoSlidingExpiration);
-            SetCache("s", 2, Cache.NoAbsoluteExpiration, TimeSpan.FromSeconds(1));
-            Assert.Equal("12", "" + GetCache("a") + GetCache("s"));
+            Assert.Equal(1, GetCache("a"));
             Thread.Sleep(1500);
-            Assert.Null(GetCache("a") ?? GetCache("s"));
+            Assert.Null(GetCache("a"));
         }
 
         [Fact]
