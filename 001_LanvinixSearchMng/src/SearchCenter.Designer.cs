@@ -144,9 +144,9 @@ namespace Lanvinix.SearchMng
             this.cboTaskField.Size = new Size(90, 22);
             this.txtTaskKeyword.Location = new Point(96, 4);
             this.txtTaskKeyword.Size = new Size(160, 22);
-            this.btnTaskQuery.Location = new Point(262, 3);
+            this.btnTaskQuery.Location = new Point(262, 2);
             this.btnTaskQuery.Name = "btnTaskQuery";
-            this.btnTaskQuery.Size = new Size(60, 24);
+            this.btnTaskQuery.Size = new Size(60, 26);
             this.btnTaskUp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
             this.btnTaskUp.Location = new Point(956, 3);
             this.btnTaskUp.Size = new Size(26, 24);
@@ -201,9 +201,9 @@ namespace Lanvinix.SearchMng
             this.cboRecordField.Size = new Size(90, 22);
             this.txtRecordKeyword.Location = new Point(282, 4);
             this.txtRecordKeyword.Size = new Size(140, 22);
-            this.btnRecordQuery.Location = new Point(428, 3);
+            this.btnRecordQuery.Location = new Point(428, 2);
             this.btnRecordQuery.Name = "btnRecordQuery";
-            this.btnRecordQuery.Size = new Size(60, 24);
+            this.btnRecordQuery.Size = new Size(60, 26);
             TextPicButton[] actions = { this.btnExRecord, this.btnRecordQC, this.btnRecordGSF, this.btnDelRecord, this.btnRecordAddCus };
             string[] captions = { "导出记录", "记录去重", "格式化", "删除记录", "加入客户" };
             for (int i = 0; i < actions.Length; i++)
@@ -247,8 +247,8 @@ namespace Lanvinix.SearchMng
                 {
                     pager.Controls[i].Anchor = AnchorStyles.Top | AnchorStyles.Right;
                     pager.Controls[i].BackColor = Color.White;
-                    pager.Controls[i].Location = new Point(664 + (i - 1) * 78, 3);
-                    pager.Controls[i].Size = new Size(72, 24);
+                    pager.Controls[i].Location = new Point(664 + (i - 1) * 78, 2);
+                    pager.Controls[i].Size = new Size(72, 26);
                     ((Button)pager.Controls[i]).Click += (pager == this.pnlTaskPager) ? new System.EventHandler(this.btnTaskPage_Click) : new System.EventHandler(this.btnRecordPage_Click);
                 }
             }
