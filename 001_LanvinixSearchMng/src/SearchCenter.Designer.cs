@@ -145,6 +145,7 @@ namespace Lanvinix.SearchMng
             this.txtTaskKeyword.Location = new Point(96, 4);
             this.txtTaskKeyword.Size = new Size(160, 22);
             this.btnTaskQuery.Location = new Point(262, 2);
+            this.btnTaskQuery.BackColor = Color.FromArgb(232, 241, 250);
             this.btnTaskQuery.Name = "btnTaskQuery";
             this.btnTaskQuery.Size = new Size(60, 26);
             this.btnTaskUp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
@@ -202,6 +203,7 @@ namespace Lanvinix.SearchMng
             this.txtRecordKeyword.Location = new Point(282, 4);
             this.txtRecordKeyword.Size = new Size(140, 22);
             this.btnRecordQuery.Location = new Point(428, 2);
+            this.btnRecordQuery.BackColor = Color.FromArgb(232, 241, 250);
             this.btnRecordQuery.Name = "btnRecordQuery";
             this.btnRecordQuery.Size = new Size(60, 26);
             TextPicButton[] actions = { this.btnExRecord, this.btnRecordQC, this.btnRecordGSF, this.btnDelRecord, this.btnRecordAddCus };
@@ -267,17 +269,18 @@ namespace Lanvinix.SearchMng
             this.pnlAddTaskStatus.Size = new Size(400, 40);
             this.pnlAddTaskStatus.Controls.AddRange(new Control[] { this.lblWaitCount, this.lblSuccessCount, this.lblFailCount, this.lblTaskStatus });
             this.lblTaskStatus.Dock = DockStyle.Fill;
-            this.lblTaskStatus.Text = "共有     个任务等待新建,成功     个失败     个";
-            this.lblTaskStatus.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblTaskStatus.Padding = new Padding(20, 0, 0, 0);
+            this.lblTaskStatus.Text = "共有            个任务等待新建,成功            个失败            个";
+            this.lblTaskStatus.TextAlign = ContentAlignment.MiddleLeft;
             this.lblTaskStatus.Click += new System.EventHandler(this.lblTaskStatus_Click);
             Label[] counts = { this.lblWaitCount, this.lblSuccessCount, this.lblFailCount };
-            int[] countX = { 74, 232, 306 };
+            int[] countX = { 48, 185, 264 };
             for (int i = 0; i < counts.Length; i++)
             {
                 counts[i].BackColor = Color.White;
                 counts[i].ForeColor = (i == 2) ? Color.Red : Color.FromArgb(19, 111, 174);
                 counts[i].Location = new Point(countX[i], 13);
-                counts[i].Size = new Size(30, 14);
+                counts[i].Size = new Size(26, 14);
                 counts[i].Text = "0";
                 counts[i].TextAlign = ContentAlignment.MiddleCenter;
             }

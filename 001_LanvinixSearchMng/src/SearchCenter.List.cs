@@ -221,6 +221,7 @@ namespace Lanvinix.SearchMng
             recordDataSet = db.GetDataSet("SELECT RecordId, TaskId, ComName, LinkMan, Phone, Mobile, Fax, Email, QQ, Address, WebSite, SearchSite, SearchDate, SearchUrl FROM SearchRecord"
                 + where + " ORDER BY RecordId DESC LIMIT @p" + (args.Count - 2) + " OFFSET @p" + (args.Count - 1), args.ToArray());
             dgvRecord.DataSource = recordDataSet.Tables[0];
+            dgvRecord.ClearSelection();
             lblRecordPage.Text = string.Format("{0}/{1} 页 共 {2} 条", recordPageIndex + 1, recordPageCount, recordTotalCount);
             bool hasRows = recordDataSet.Tables[0].Rows.Count > 0;
             btnExRecord.Visible = hasRows;
