@@ -45,7 +45,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void OptionsAreSavedAndReadBackByTheNextSearchCenter()
+        public void OptionsSavedAndReadBack()
         {
             TestDb.Clear();
             FormBase form;
@@ -69,7 +69,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void TaskListPagesNewestFirstAndFilters()
+        public void TaskListPagingAndFilter()
         {
             TestDb.Clear();
             for (int i = 0; i < 25; i++)
@@ -103,7 +103,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void RecordListPagesFiltersByTaskAndFieldAndShowsActionsOnlyWithRows()
+        public void RecordListPagingFilterAndActionButtons()
         {
             TestDb.Clear();
             int t1 = TestDb.AddTask("a");
@@ -144,7 +144,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void DeleteAsksAndDeletesOnlyTheSelectedRecords()
+        public void DeleteRecordsAsksAndDeletesSelected()
         {
             TestDb.Clear();
             int t = TestDb.AddTask("a");
@@ -173,7 +173,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void AddToCustomersCopiesSelectedRecordsOnce()
+        public void AddToCustomersOnce()
         {
             TestDb.Clear();
             int t = TestDb.AddTask("a");
@@ -201,7 +201,7 @@ namespace Lanvinix.Tests
         }
 
         [Fact]
-        public void AddSearchTasksMakesOneWaitingTaskPerKeywordAndEngineAndAutoStartStartsThem()
+        public void AddSearchTasksThenAutoStart()
         {
             TestDb.Clear();
             FormBase form;

@@ -346,12 +346,12 @@ namespace Lanvinix.SearchMng
 
         private void tsmiRecordOpen_Click(object sender, EventArgs e)
         {
-            if (dgvRecord.CurrentRow == null)
+            if (dgvRecord.SelectedRows.Count == 0)
             {
                 return;
             }
             frmSelectSite frm = new frmSelectSite();
-            frm.m_strSource = ((DataRowView)dgvRecord.CurrentRow.DataBoundItem)["SearchUrl"].ToString();
+            frm.m_strSource = ((DataRowView)dgvRecord.SelectedRows[0].DataBoundItem)["SearchUrl"].ToString();
             frm.webBrowser1.Navigate(frm.m_strSource);
             frm.Show();
         }
