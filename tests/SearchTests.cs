@@ -1,15 +1,16 @@
 /*
- * The search thread against the stand-in sites (stubs/SearchSite, started as a process on the
- * port Config/SearchSite.xml names; it must be built first).
+ * The search thread against the stand-in sites (stubs/SearchSite, built first, run as a process).
  */
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using Lanvinix.operateHelper;
 using Lanvinix.SearchMng;
 using Xunit;
 
@@ -51,34 +52,27 @@ namespace Lanvinix.Tests
 
         static SearchCenter NewCenter()
         {
-            TestDb.Clear().ExecuteSql("INSERT OR REPLACE INTO SearchOption(Name, Value) VALUES('SearchDepth', '20')");
+            TestDb.Clear();
             SearchCenter center = new SearchCenter();
+            new dbOperate().ExecuteSql("INSERT OR REPLACE INTO SearchOption(Name, Value) VALUES('SearchDepth', '20')");
             IntPtr handle = center.Handle;
             TestUi.Set(center, "isSearching", true);
             return center;
         }
 
-        static DataRow Task(int id)
+        static DataTable Rows(string table, int id)
         {
-            return new Lanvinix.operateHelper.dbOperate().GetDataTable("SELECT * FROM SearchTask WHERE TaskId=@p0", id).Rows[0];
+            return new dbOperate().GetDataTable("SELECT * FROM " + table + " WHERE TaskId=@p0 ORDER BY 1", id);
         }
 
-        static DataTable Records(int id)
+        static DataRow Task(int id)
         {
-            return new Lanvinix.operateHelper.dbOperate().GetDataTable("SELECT * FROM SearchRecord WHERE TaskId=@p0 ORDER BY RecordId", id);
+            return Rows("SearchTask", id).Rows[0];
         }
 
         static List<string[]> Companies(string keyword)
         {
-            List<string[]> found = new List<string[]>();
-            foreach (string line in File.ReadAllLines(Path.Combine(StubDir(), "companies.txt")))
-            {
-                if (line.Contains(keyword))
-                {
-                    found.Add(line.Split('\t'));
-                }
-            }
-            return found;
+            return File.ReadAllLines(Path.Combine(StubDir(), "companies.txt")).Where(l => l.Contains(keyword)).Select(l => l.Split('\t')).ToList();
         }
 
         [Fact]
@@ -105,24 +99,17 @@ namespace Lanvinix.Tests
                     Assert.Equal(2, Convert.ToInt32(task["TaskState"]));
                     Assert.Equal(counts[t], Convert.ToInt32(task["RecordCount"]));
                     Assert.NotEqual("", task["EndTime"].ToString());
-                    DataTable records = Records(ids[t]);
-                    List<string[]> expected = Companies(keywords[t]);
+                    DataTable records = Rows("SearchRecord", ids[t]);
                     Assert.Equal(counts[t], records.Rows.Count);
                     for (int r = 0; r < records.Rows.Count; r++)
                     {
-                        for (int c = 0; c < cols.Length; c++)
-                        {
-                            Assert.Equal(expected[r][c], records.Rows[r][cols[c]].ToString());
-                        }
+                        Assert.Equal(Companies(keywords[t])[r], cols.Select(c => records.Rows[r][c].ToString()));
                     }
                 }
-                DataTable posted = Records(seven);
-                Assert.Equal("行业目录", posted.Rows[0]["SearchSite"]);
-                Assert.Equal("http://localhost:8090/site4/search", posted.Rows[0]["SearchUrl"]);
-                DataTable paged = Records(many);
-                Assert.Equal("商务名录", paged.Rows[19]["SearchSite"]);
-                Assert.EndsWith("&page=2", paged.Rows[19]["SearchUrl"].ToString());
-                Assert.NotEqual("", paged.Rows[19]["SearchDate"].ToString());
+                DataRow posted = Rows("SearchRecord", seven).Rows[0];
+                Assert.Equal("行业目录|http://localhost:8090/site4/search", posted["SearchSite"] + "|" + posted["SearchUrl"]);
+                DataRow paged = Rows("SearchRecord", many).Rows[19];
+                Assert.Matches("^商务名录 .*&page=2 20", paged["SearchSite"] + " " + paged["SearchUrl"] + " " + paged["SearchDate"]);
             }
             finally
             {
@@ -154,7 +141,7 @@ namespace Lanvinix.Tests
                 int second = TestDb.AddTask("电子", 1, "会员企业库");
                 List<string> windows = TestUi.Answer(() => TestUi.Call(center, "SearchTasks"), form =>
                 {
-                    // no browser engine under Mono: stands in for the cookie the login page left
+                    // Mono has no browser engine: stands in for the login page's cookie
                     TestUi.Set(form, "strCookie", "sid=site6-member");
                     TestUi.Click(TestUi.Get<Button>(form, "button2"));
                 });
@@ -168,6 +155,16 @@ namespace Lanvinix.Tests
                 site.Kill();
                 site.WaitForExit();
             }
+        }
+
+        [Fact]
+        public void GetLoginCookie_Close_HandsAnEmptyCookieOnce()
+        {
+            List<string> cookies = new List<string>();
+            GetLoginCookie login = new GetLoginCookie("会员企业库");
+            login.CallbackValueCookie = cookies.Add;
+            TestUi.Answer(() => login.ShowDialog(), form => TestUi.Click(TestUi.Get<Button>(form, "btnClose")));
+            Assert.Equal(new[] { "" }, cookies);
         }
     }
 }

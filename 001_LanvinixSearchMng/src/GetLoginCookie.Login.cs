@@ -30,7 +30,7 @@ namespace Lanvinix.SearchMng
         }
 
         /// <summary>
-        /// 关闭时把登录页的 Cookie 交给回调 (只交一次)
+        /// 关闭时把登录页的 Cookie 交给回调
         /// </summary>
         private void GetLoginCookie_FormClosed(object sender, FormClosedEventArgs e)
         {
@@ -38,11 +38,9 @@ namespace Lanvinix.SearchMng
             {
                 strCookie = mydlc.Document.Cookie ?? "";
             }
-            GetLoginCookie.CallbackValueCookieDelegate callback = m_CallbackValueCookie;
-            m_CallbackValueCookie = null;
-            if (callback != null)
+            if (m_CallbackValueCookie != null)
             {
-                callback(strCookie);
+                m_CallbackValueCookie(strCookie);
             }
         }
     }
