@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Net;
 using System.Text;
+using System.Web;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -110,7 +111,7 @@ namespace Lanvinix.SearchMng
                 values += ", @p" + (i + 4);
             }
             sql += ") VALUES(" + values + ")";
-            string keyword = UrlEncode(currentKeyword, encoding);
+            string keyword = HttpUtility.UrlEncode(currentKeyword, encoding);
             refererUrl = currentSiteUrl;
             int count = 0;
             for (int page = 1; count < depth; page++)
@@ -173,17 +174,5 @@ namespace Lanvinix.SearchMng
             loginCookies[currentSiteName] = cookie;
         }
 
-        /// <summary>
-        /// 按网站编码对关键字做 URL 编码
-        /// </summary>
-        private static string UrlEncode(string text, Encoding encoding)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (byte b in encoding.GetBytes(text))
-            {
-                sb.Append(b < 128 && char.IsLetterOrDigit((char)b) ? ((char)b).ToString() : "%" + b.ToString("X2"));
-            }
-            return sb.ToString();
-        }
     }
 }
