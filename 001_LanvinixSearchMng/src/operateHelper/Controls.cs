@@ -33,7 +33,7 @@ namespace Lanvinix.operateHelper
 
     public class MinimizeButton : TextPicButton
     {
-        public MinimizeButton() { Text = "_"; }
+        public MinimizeButton() { Text = "-"; }
     }
 
     public class BtnOk : TextPicButton
