@@ -31,12 +31,7 @@ namespace Lanvinix.Tests
             TestUi.Get<RadioButton>(form, radio).Checked = true;
             TestUi.Click(TestUi.Get<Button>(form, "okBtn"));
             Thread th = TestUi.Get<Thread>(form, "workThread");
-            for (int i = 0; i < 1000 && th.IsAlive; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
-            Application.DoEvents();
+            TestUi.WaitFor(() => !th.IsAlive);
             Assert.False(th.IsAlive);
             Assert.False(TestUi.Get<Control>(form, "myOpa1").Visible);
         }

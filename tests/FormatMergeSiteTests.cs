@@ -27,12 +27,7 @@ namespace Lanvinix.Tests
             TestUi.Get<CheckBox>(f, "DateisRetch").Checked = again;
             TestUi.Click(TestUi.Get<Button>(f, "okBtn"));
             System.Windows.Forms.Timer timer = TestUi.Get<System.Windows.Forms.Timer>(f, "timer1");
-            Stopwatch sw = Stopwatch.StartNew();
-            while (timer.Enabled && sw.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            TestUi.WaitFor(() => !timer.Enabled);
             return f;
         }
 

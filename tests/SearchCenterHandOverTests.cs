@@ -14,29 +14,9 @@ namespace Lanvinix.Tests
     /// </summary>
     public class SearchCenterHandOverTests
     {
-        static SearchCenter Open(out FormBase form)
-        {
-            form = new FormBase();
-            SearchCenter center = new SearchCenter();
-            center.Dock = DockStyle.Fill;
-            form.Controls.Add(center);
-            form.Show();
-            Application.DoEvents();
-            return center;
-        }
-
         static void Menu(SearchCenter c, string item)
         {
             TestUi.Get<ToolStripMenuItem>(c, item).PerformClick();
-        }
-
-        static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !done(); i++)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(25);
-            }
         }
 
         static void SelectRows(SearchCenter c, string grid, int count)
@@ -58,7 +38,7 @@ namespace Lanvinix.Tests
                 TestDb.AddRecord(task, "公司" + i);
             }
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             SelectRows(c, "dgvRecord", 3);
             string path = Path.Combine(Path.GetTempPath(), "handover.csv");
             File.Delete(path);
@@ -87,13 +67,13 @@ namespace Lanvinix.Tests
             TestDb.AddRecord(task, "甲", "１２３");
             TestDb.AddRecord(task, "乙", "１２３");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             TestUi.Set(c, "recordFilter", task + "||");
             TestUi.Answer(() => TestUi.Click(TestUi.Get<Control>(c, "btnRecordGSF")), f =>
             {
                 Assert.Equal(task + "||", TestUi.Get<string>(f, "strWhere_Branch"));
                 TestUi.Click(TestUi.Get<Control>(f, "okBtn"));
-                WaitFor(() => TestUi.Get<Control>(f, "panel2").Visible);
+                TestUi.WaitFor(() => TestUi.Get<Control>(f, "panel2").Visible);
                 f.Close();
             });
             Assert.Equal("123", new dbOperate().GetScalar("SELECT min(Phone) FROM SearchRecord"));
@@ -102,7 +82,7 @@ namespace Lanvinix.Tests
                 Assert.Equal(task + "||", TestUi.Get<string>(f, "m_strWhere"));
                 TestUi.Get<ComboBox>(f, "comboBox1").SelectedItem = "电话";
                 TestUi.Click(TestUi.Get<Control>(f, "okBtn"));
-                WaitFor(() => TestUi.Get<Control>(f, "panel3").Visible);
+                TestUi.WaitFor(() => TestUi.Get<Control>(f, "panel3").Visible);
                 f.Close();
             });
             Assert.Single(TestUi.Get<DataGridView>(c, "dgvRecord").Rows);
@@ -117,7 +97,7 @@ namespace Lanvinix.Tests
             TestDb.AddRecord(TestDb.AddTask("b"), "乙");
             new dbOperate().ExecuteSql("UPDATE SearchRecord SET SearchUrl='http://localhost:8090/site1/search?kw=a&page=1'");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             SelectRows(c, "dgvTask", 2);
             TestUi.Answer(() => Menu(c, "tsmiTaskMerge"), f =>
             {

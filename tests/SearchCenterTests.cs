@@ -11,20 +11,6 @@ namespace Lanvinix.Tests
 {
     public class SearchCenterTests
     {
-        /// <summary>
-        /// As Program builds it: a SearchCenter docked in a shown FormBase.
-        /// </summary>
-        static SearchCenter Open(out FormBase form)
-        {
-            form = new FormBase();
-            SearchCenter center = new SearchCenter();
-            center.Dock = DockStyle.Fill;
-            form.Controls.Add(center);
-            form.Show();
-            Application.DoEvents();
-            return center;
-        }
-
         static T C<T>(SearchCenter c, string name)
         {
             return TestUi.Get<T>(c, name);
@@ -49,7 +35,7 @@ namespace Lanvinix.Tests
         {
             TestDb.Clear();
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             Assert.Equal("商务名录", C<CheckBox>(c, "chkEngine2").Text);
             int raised = 0;
             c.setOptionsRef += () => raised++;
@@ -59,7 +45,7 @@ namespace Lanvinix.Tests
             Assert.Equal(3, raised);
             form.Close();
 
-            SearchCenter c2 = Open(out form);
+            SearchCenter c2 = TestUi.OpenCenter(out form);
             Assert.False(C<CheckBox>(c2, "chkEngine1").Checked);
             Assert.True(C<CheckBox>(c2, "chkEngine3").Checked);
             Assert.Equal("60", C<ComboBox>(c2, "cboSearchDepth").SelectedItem);
@@ -78,7 +64,7 @@ namespace Lanvinix.Tests
             }
             int apple = TestDb.AddTask("apple");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             DataGridView dgv = C<DataGridView>(c, "dgvTask");
             Label page = C<Label>(c, "lblTaskPage");
             Assert.Equal(20, dgv.Rows.Count);
@@ -114,7 +100,7 @@ namespace Lanvinix.Tests
             }
             TestDb.AddRecord(t2, "特别公司");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             DataGridView dgv = C<DataGridView>(c, "dgvRecord");
             Assert.Equal(20, dgv.Rows.Count);
             Assert.Equal("1/2 页 共 22 条", C<Label>(c, "lblRecordPage").Text);
@@ -152,7 +138,7 @@ namespace Lanvinix.Tests
             int r2 = TestDb.AddRecord(t, "乙");
             TestDb.AddRecord(t, "丙");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             DataGridView dgv = C<DataGridView>(c, "dgvRecord");
             Control del = C<Control>(c, "btnDelRecord");
 
@@ -180,7 +166,7 @@ namespace Lanvinix.Tests
             int r1 = TestDb.AddRecord(t, "甲", "010-1");
             int r2 = TestDb.AddRecord(t, "乙");
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             DataGridView dgv = C<DataGridView>(c, "dgvRecord");
             Control add = C<Control>(c, "btnRecordAddCus");
 
@@ -205,18 +191,13 @@ namespace Lanvinix.Tests
         {
             TestDb.Clear();
             FormBase form;
-            SearchCenter c = Open(out form);
+            SearchCenter c = TestUi.OpenCenter(out form);
             for (int i = 1; i <= 6; i++)
             {
                 C<CheckBox>(c, "chkEngine" + i).Checked = i <= 2;
             }
             c.AddSearchTasks("a\nb\n");
-            DateTime end = DateTime.Now.AddSeconds(10);
-            while ((C<bool>(c, "isAddingTasks") || C<int>(c, "autoStartCountdown") == 0) && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            TestUi.WaitFor(() => !C<bool>(c, "isAddingTasks") && C<int>(c, "autoStartCountdown") != 0);
             Assert.Equal(4, Count("SELECT count(*) FROM SearchTask WHERE TaskState=0"));
             Assert.Equal(1, Count("SELECT count(*) FROM SearchTask WHERE Keyword='b' AND Engine='商务名录'"));
             Assert.Equal("4", C<Label>(c, "lblSuccessCount").Text);

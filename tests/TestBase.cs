@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Forms;
 using Lanvinix.operateHelper;
+using Lanvinix.SearchMng;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -86,6 +87,34 @@ namespace Lanvinix.Tests
             timer.Start();
             try { act(); } finally { timer.Stop(); timer.Dispose(); }
             return texts;
+        }
+
+        /// <summary>
+        /// As Program builds it: a SearchCenter docked in a shown FormBase.
+        /// </summary>
+        public static SearchCenter OpenCenter(out FormBase form)
+        {
+            form = new FormBase();
+            SearchCenter center = new SearchCenter();
+            center.Dock = DockStyle.Fill;
+            form.Controls.Add(center);
+            form.Show();
+            Application.DoEvents();
+            return center;
+        }
+
+        /// <summary>
+        /// Pumps the message loop until done() holds, for at most ten seconds.
+        /// </summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Application.DoEvents();
         }
 
         public static void Close(Form f, DialogResult result)
