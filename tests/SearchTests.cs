@@ -87,7 +87,9 @@ namespace Lanvinix.Tests
                 int many = TestDb.AddTask("机械", 1, "商务名录");
                 int waiting = TestDb.AddTask("机械", 0, "企业黄页");
                 TestUi.Call(center, "SearchTasks");
+                Application.DoEvents();
                 Assert.False(TestUi.Get<bool>(center, "isSearching"));
+                Assert.Equal("1/2 页 共 27 条", TestUi.Get<Label>(center, "lblRecordPage").Text);
                 Assert.Equal(0, Convert.ToInt32(Task(waiting)["TaskState"]));
                 string[] cols = { "ComName", "LinkMan", "Phone", "Mobile", "Fax", "Email", "QQ", "Address", "WebSite" };
                 int[] ids = { none, seven, many };

@@ -50,7 +50,7 @@ namespace Lanvinix.SearchMng
                 }
                 if (IsHandleCreated)
                 {
-                    BeginInvoke(new MethodInvoker(ReloadTaskList));
+                    BeginInvoke(new MethodInvoker(delegate { ReloadTaskList(); ReloadRecordList(); }));
                 }
             }
             isSearching = false;
