@@ -67,11 +67,11 @@ namespace Lanvinix.Tests
             Pager p = new Pager(100, 10, 5) { Num = 3, PageClass = "p", CurrentPageClass = "c" };
             Assert.Equal("4 3 4 # 6 7 6", Hrefs(p.TempletStyle()));
             Assert.Equal("3 4 # 6 7", Hrefs(p.Style_li()));
-            Assert.Contains("'p'>4</div></a><a href='#'><div class='c'><font font-color='red'>5<", p.Style_li());
+            Assert.Contains("'p'>4</div></a><a href='#'><div class='c'><font color='red'>5<", p.Style_li());
             p.CurrentPage = 1;
             Assert.Equal("# 2 3 4 5 2", Hrefs(p.TempletStyle()));
             Assert.Equal("2 3 4 5 10", Hrefs(p.Style_2()));
-            Assert.Contains("<font font-color='#ff0000'>1<", p.Style_2());
+            Assert.Contains("<font color='#ff0000'>1<", p.Style_2());
             p.CurrentPage = 11;
             Assert.Equal("1 6 7 8 9 #", Hrefs(p.Style_3()));
             Assert.EndsWith("<font class='c'>10</font></a><a><img src=\"\" border=\"0\" /></a>", p.Style_3());
@@ -99,7 +99,7 @@ namespace Lanvinix.Tests
         {
             ArticlePager a = new ArticlePager { LinkUrl = "7", pageName = "art", PageClass = "p" };
             Assert.Equal("# 2 2", Hrefs(a.TempletStyle(2, 0)));
-            Assert.Contains("<font font-color='red'>1</font></a><a href=\"news-7-2.html\">2</a>", a.TempletStyle(2, 0));
+            Assert.Contains("<font color='red'>1</font></a><a href=\"news-7-2.html\">2</a>", a.TempletStyle(2, 0));
             Assert.Equal("4 1 2 3 4 #", Hrefs(a.TempletStyle(5, 7)));
             Assert.Equal("1 1 #", Hrefs(a.ArticlePageStyle(2, 9)));
             Assert.Contains("art-7-1.html\">1</a><a href='#' class='p'>2<", a.ArticlePageStyle(2, 9));

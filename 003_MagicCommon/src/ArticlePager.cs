@@ -313,7 +313,7 @@ namespace Magic.Common
 				// Every page from 1 to pageNum is listed. The current one links to '#' inside a
 				// font element carrying selectedColor.
 				if(i==pageIndex) 
-					sb.Append("<a href='#'><font font-color='"+selectedColor+"'>"+i+"</font></a>");
+					sb.Append("<a href='#'><font color='"+selectedColor+"'>"+i+"</font></a>");
 				else 
 					sb.Append("<a href=\"news-"+linkUrl+"-"+i+".html\">"+i+"</a>");
 			}

@@ -27,7 +27,6 @@ namespace Magic.Common
 				// Hashing starts at the stream's current position, so a stream already read
 				// partway is hashed only from there.
 				md5CP.ComputeHash(stream);
-				stream.Close();
 
 				byte[] bytRet = md5CP.Hash;
 				StringBuilder sb = new StringBuilder(32);
@@ -44,6 +43,11 @@ namespace Magic.Common
 				// Any failure yields an empty string rather than an exception, so callers must
 				// treat an empty result as failure.
 				System.Console.WriteLine("GetMD5StringByStream Error,Info:{0}",ex.Message);
+			}
+			finally
+			{
+				if (stream != null)
+					stream.Close();
 			}
 			return strReturn;
 		}

@@ -269,7 +269,7 @@ namespace Magic.Common
                     string[] q = qus[i].Split('=');
                     if (q.Length == 2)
                     {
-                        strTemp.AppendLine(" <Input Name='" + HttpUtility.HtmlEncode(q[0]) + "' Type='Hidden' Id='" + HttpUtility.HtmlEncode(q[0]) + "' Value='" + HttpUtility.HtmlEncode(q[1]) + "'> ");
+                        strTemp.AppendLine(" <Input Name='" + HttpUtility.HtmlEncode(HttpUtility.UrlDecode(q[0])) + "' Type='Hidden' Id='" + HttpUtility.HtmlEncode(HttpUtility.UrlDecode(q[0])) + "' Value='" + HttpUtility.HtmlEncode(HttpUtility.UrlDecode(q[1])) + "'> ");
                     }
                 }
             }
@@ -589,7 +589,7 @@ namespace Magic.Common
             {
                 if (jjj == tmpPgIndex)
                 {
-                    strTemp.Append("&nbsp;<font font-color='#ff0000'>" + jjj + "</font>");
+                    strTemp.Append("&nbsp;<font color='#ff0000'>" + jjj + "</font>");
                 }
                 else
                 {
@@ -707,7 +707,7 @@ namespace Magic.Common
             {
                 if (jjj == tmpPgIndex)
                 {
-                    strTemp.Append("<a href='#'><div class='" + CurrentPageClass + "'><font font-color='" + selectedColor + "'>" + jjj + "</font></div></a>");
+                    strTemp.Append("<a href='#'><div class='" + CurrentPageClass + "'><font color='" + selectedColor + "'>" + jjj + "</font></div></a>");
                 }
                 else
                 {
