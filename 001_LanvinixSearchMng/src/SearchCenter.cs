@@ -322,22 +322,22 @@ namespace Lanvinix.SearchMng
                 // to the Font constructor. These three buttons use the system font in
                 // PublicData.SYS_Font, while the OK, pager and query buttons below are fixed to
                 // 宋体.
-                this.btnAutoStart.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnAutoStart.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnAutoStart.ForeColor = Color.FromArgb(19, 111, 174);
                 // The number in brackets starts at 0, the same value autoStartCountdown starts
                 // with.
                 this.btnAutoStart.Text = "自动开始搜索(0)";
-                this.btnContinueAdd.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnContinueAdd.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnContinueAdd.ForeColor = Color.FromArgb(19, 111, 174);
                 this.btnContinueAdd.Text = "继续添加任务";
-                this.btnStopAdd.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnStopAdd.Font = new Font(PublicData.SYS_Font, 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnStopAdd.ForeColor = Color.FromArgb(19, 111, 174);
                 this.btnStopAdd.Text = "停止任务添加";
-                this.btnOptionsOk.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnOptionsOk.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnOptionsOk.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnOptionsOk.Text = "确定";
                 this.btnGoto.Text = "确定";
-                this.btnGoto.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnGoto.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnGoto.ForeColor = Color.FromArgb(102, 118, 129);
                 // The count labels are moved, and the status text rewritten with blank gaps for
                 // them to sit in, only when the status label renders in 宋体. Both labels are placed
@@ -355,34 +355,34 @@ namespace Lanvinix.SearchMng
                 // The pager and query buttons are styled one at a time with the same font and
                 // colour. A new button of this kind needs the same three assignments, or it keeps
                 // its designer look.
-                this.btnTaskFirst.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnTaskFirst.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnTaskFirst.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnTaskFirst.Text = "首页";
-                this.btnTaskPrev.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnTaskPrev.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnTaskPrev.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnTaskPrev.Text = "上一页";
-                this.btnTaskNext.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnTaskNext.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnTaskNext.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnTaskNext.Text = "下一页";
-                this.btnTaskLast.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnTaskLast.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnTaskLast.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnTaskLast.Text = "末页";
-                this.btnRecordFirst.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnRecordFirst.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnRecordFirst.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnRecordFirst.Text = "首页";
-                this.btnRecordPrev.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnRecordPrev.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnRecordPrev.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnRecordPrev.Text = "上一页";
-                this.btnRecordNext.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnRecordNext.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnRecordNext.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnRecordNext.Text = "下一页";
-                this.btnRecordLast.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnRecordLast.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnRecordLast.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnRecordLast.Text = "末页";
-                this.btnTaskQuery.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnTaskQuery.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnTaskQuery.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnTaskQuery.Text = "查询";
-                this.btnRecordQuery.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+                this.btnRecordQuery.Font = new System.Drawing.Font("宋体", 9, FontStyle.Regular, GraphicsUnit.Point, 134);
                 this.btnRecordQuery.ForeColor = Color.FromArgb(102, 118, 129);
                 this.btnRecordQuery.Text = "查询";
                  

@@ -95,8 +95,8 @@ namespace Lanvinix.SearchMng
 
             // The font, the grey RGB(102, 118, 129) colour and the caption for btnOk are applied
             // in code, replacing the designer values for this one button.
-            btnOk.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            btnOk.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            btnOk.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            btnOk.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             btnOk.Text = "确定";
 
             dbUse = new dbOperate();

@@ -137,17 +137,17 @@ namespace Lanvinix.SearchMng
             // Runs after InitializeComponent so these values replace the designer's: the four
             // browse buttons ok1Btn, okArrBtn, ok6Btn and ok5Btn all get SimSun 9pt, grey RGB(102,
             // 118, 129) and the same caption.
-            ok1Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            ok1Btn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            ok1Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            ok1Btn.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             ok1Btn.Text = "浏览..";
-            okArrBtn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            okArrBtn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            okArrBtn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            okArrBtn.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             okArrBtn.Text = "浏览..";
-            ok6Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            ok6Btn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            ok6Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            ok6Btn.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             ok6Btn.Text = "浏览..";
-            ok5Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            ok5Btn.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            ok5Btn.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            ok5Btn.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             ok5Btn.Text = "浏览..";
             // The three filter buttons and the two quick-export buttons get captions only; their
             // font and colour stay as designed.
@@ -158,8 +158,8 @@ namespace Lanvinix.SearchMng
             ok0Btn.Text = "快速导出";
             // btnMyOpenTxt receives the same font and colour as the browse buttons, but a confirm
             // caption.
-            btnMyOpenTxt.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            btnMyOpenTxt.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            btnMyOpenTxt.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            btnMyOpenTxt.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             btnMyOpenTxt.Text = "确定";
 
             // The database helper and field list come after all control setup; the field list is

@@ -57,8 +57,8 @@ namespace Lanvinix.SearchMng
             okBtn.Text = "格式化";
             // Applied after InitializeComponent so the SimSun 9pt font, grey colour and caption
             // replace the designer values.
-            DateBtnEnd.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            DateBtnEnd.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            DateBtnEnd.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            DateBtnEnd.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             DateBtnEnd.Text = "确定";
 
             // Only an exact match on SFT00006 hides the checkbox and label14; any other SoftCode,

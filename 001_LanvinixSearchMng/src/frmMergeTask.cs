@@ -58,8 +58,8 @@ namespace Lanvinix.SearchMng
             OkBtn.Text = "开始合并";
             // Set after InitializeComponent, so btnT's SimSun 9pt font, grey colour and caption
             // replace the designer values.
-            btnT.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            btnT.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(102)))), ((int)(((byte)(118)))), ((int)(((byte)(129)))));
+            btnT.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 134);
+            btnT.ForeColor = System.Drawing.Color.FromArgb(102, 118, 129);
             btnT.Text = "确定";
             dbUse = new dbOperate();
             // Last constructor step: the controls and dbUse already exist when parentTask runs.
