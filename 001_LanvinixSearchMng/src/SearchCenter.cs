@@ -315,9 +315,9 @@ namespace Lanvinix.SearchMng
                 this.btnTaskUp.Visible = false;
                 // The three add-task buttons share one background image, and the lines below give
                 // each the same font, colour and caption pattern.
-                this.btnContinueAdd.BackgroundImage = global::Lanvinix. SearchMng.Properties.Resources.btn_09;
-                this.btnAutoStart.BackgroundImage = global::Lanvinix. SearchMng.Properties.Resources.btn_09;
-                this.btnStopAdd.BackgroundImage = global::Lanvinix. SearchMng.Properties.Resources.btn_09;
+                this.btnContinueAdd.BackgroundImage = global::Lanvinix.SearchMng.Properties.Resources.btn_09;
+                this.btnAutoStart.BackgroundImage = global::Lanvinix.SearchMng.Properties.Resources.btn_09;
+                this.btnStopAdd.BackgroundImage = global::Lanvinix.SearchMng.Properties.Resources.btn_09;
                 // The size 9 is in points, and the last argument is the GDI character set passed
                 // to the Font constructor. These three buttons use the system font in
                 // PublicData.SYS_Font, while the OK, pager and query buttons below are fixed to

@@ -36,7 +36,7 @@ namespace Lanvinix.SearchMng
         private void frmSelectSite_Shown(object sender, EventArgs e)
         {
             // The background image is set when the form is first shown, not in the constructor.
-            this.BackgroundImage = global::Lanvinix. SearchMng.Properties.Resources.shadow12;
+            this.BackgroundImage = global::Lanvinix.SearchMng.Properties.Resources.shadow12;
         }
         private void btnClose_Click(object sender, EventArgs e)
         {
